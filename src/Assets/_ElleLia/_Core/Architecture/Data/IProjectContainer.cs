@@ -1,0 +1,7 @@
+namespace ElleLia.Core.Architecture.Data
+{
+    public interface IProjectContainer
+    {
+        T GetElement<T>();
+    }
+}

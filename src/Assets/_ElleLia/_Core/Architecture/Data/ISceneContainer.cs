@@ -1,0 +1,7 @@
+namespace ElleLia.Core.Architecture.Data
+{
+    public interface ISceneContainer : IProjectContainer
+    {
+        IProjectContainer Project { get; }
+    }
+}

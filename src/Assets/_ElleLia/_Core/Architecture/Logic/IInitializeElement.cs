@@ -1,0 +1,7 @@
+namespace ElleLia.Core.Architecture.Logic
+{
+    public interface IInitializeElement
+    {
+        void InitializeElement();
+    }
+}

@@ -1,0 +1,6 @@
+namespace ElleLia.Core.Architecture.Logic
+{
+    public interface ILogicManager<T>
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace ElleLia.Core.UI.Logic
+{
+    public interface IUiSceneManager
+    {
+        UiCanvas UiCanvas { get; }
+    }
+}

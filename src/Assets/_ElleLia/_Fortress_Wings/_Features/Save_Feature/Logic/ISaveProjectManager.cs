@@ -1,0 +1,7 @@
+namespace ElleLia.VF.Save.Logic
+{
+    public interface ISaveProjectManager
+    {
+        bool GameIsLoaded { get; }
+    }
+}
