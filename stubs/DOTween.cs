@@ -1,4 +1,4 @@
-// Stand-in for DOTween (DG.Tweening): DOTween.ManualUpdate moves the tweens on.
+// Stand-in for DOTween (DG.Tweening).
 using System;
 using System.Collections.Generic;
 using UnityEngine;

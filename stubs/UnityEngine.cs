@@ -1,4 +1,4 @@
-// Stand-in for Unity's UnityEngine: GameObjects holding components, no engine.
+// Stand-in for Unity's UnityEngine.
 using System;
 using System.Collections.Generic;
 

@@ -1,4 +1,4 @@
-// Stand-in for Zenject, built on Microsoft.Extensions.DependencyInjection's ActivatorUtilities.
+// Stand-in for Zenject, on Microsoft.Extensions.DependencyInjection.
 using System;
 using System.Collections.Generic;
 using Microsoft.Extensions.DependencyInjection;

@@ -34,6 +34,7 @@ namespace ElleLia.VF.Tutorial.Entrance.Logic
         {
             OnAnimationStarted = null;
             OnAnimationEnded = null;
+            this._escapeActionReference.action.performed -= this.EscapePerformedHandler;
         }
 
         public bool TryPlay()
@@ -67,10 +68,7 @@ namespace ElleLia.VF.Tutorial.Entrance.Logic
             this._playableDirector.Play();
             this._playableDirector.stopped += this.PlayableDirectorStoppedHandler;
             this._escapeActionReference.action.Enable();
-            this._escapeActionReference.action.performed += _ =>
-            {
-                this._playableDirector.time = this._playableDirector.duration;
-            };
+            this._escapeActionReference.action.performed += this.EscapePerformedHandler;
             this.OnAnimationStarted?.Invoke();
         }
 
@@ -86,6 +84,11 @@ namespace ElleLia.VF.Tutorial.Entrance.Logic
         private void PlayableDirectorStoppedHandler(PlayableDirector e)
         {
             this.Stop();
+        }
+
+        private void EscapePerformedHandler(InputAction.CallbackContext _)
+        {
+            this._playableDirector.time = this._playableDirector.duration;
         }
     }
 }
