@@ -7,7 +7,7 @@ namespace ElleLia.VF.Tutorial.Entrance.Presentation
     [CreateAssetMenu(menuName = "Installers/Tutorial/Entrance/Presentation Installer", fileName = "Tutorial_Entrance_Presentation_Installer")]
     internal class TutorialEntrancePresentationInstaller : ScriptableObjectInstaller
     {
-        [SerializeField] private global::AK.Wwise.Event[] _initializeEvents = null;
+        [SerializeField] private AK.Wwise.Event[] _initializeEvents = null;
 
         public override void InstallBindings()
         {

@@ -12,9 +12,9 @@ namespace ElleLia.VF.Tutorial.Entrance.Presentation
     {
         private ITutorialEntranceSceneManager _entranceManager = null;
         private IUiSceneManager _uiManager = null;
-        private global::AK.Wwise.Event[] _initializeEvents = null;
+        private AK.Wwise.Event[] _initializeEvents = null;
 
-        public TutorialEntrancePresentationManager(ISceneContainer p_container, global::AK.Wwise.Event[] p_initEvents) : base(p_container) 
+        public TutorialEntrancePresentationManager(ISceneContainer p_container, AK.Wwise.Event[] p_initEvents) : base(p_container) 
         {
             this._initializeEvents = p_initEvents;
         }
